@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that the game's scripts and the example host call.
+// Stand-in for the Unity engine: only what the scripts and the example host call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
